@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class BloodBondSR : MonoBehaviour
+{
+    private void Awake()
+    {
+		string targetName = "Ammo_69_CashMoney_D100(Clone)";
+        gameObject.name = targetName;
+
+        // Every collider object under this one takes the same name, including inactive ones, so a
+        // hit on any part reports that name.
+        Collider[] allCols = GetComponentsInChildren<Collider>(true);
+        foreach (Collider col in allCols)
+        {
+            col.gameObject.name = targetName;
+        }
+    }
+}
