@@ -26,7 +26,7 @@ namespace GarlaTro.HuntGaunt {
         private void LoadAssets() {
             // Harmony patches are applied before the assets are registered, so any patched game
             // methods already behave differently when OtherLoader loads the items.
-            Harmony.CreateAndPatchAll(Assembly.GetExecutingAssembly(), "GarlaTro.HuntGaunt");
+            new Harmony("GarlaTro.HuntGaunt").PatchAll(Assembly.GetExecutingAssembly());
             OtherLoader.OtherLoader.RegisterDirectLoad(BasePath, "GarlaTro.HuntGaunt", "", "gaunt", "", "");
         }
     }
