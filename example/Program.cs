@@ -4,7 +4,7 @@ using GarlaTro.HuntGaunt;
 using UnityEngine;
 
 new GameObject("BepInEx").AddComponent<HuntGauntPlugin>();
-OtherLoader.OtherLoader.BundlePaths.ForEach(Console.WriteLine);
+OtherLoader.OtherLoader.BundlePaths.ForEach(p => Console.WriteLine("Bundle: " + p));
 
 GameObject item = new GameObject("Item");
 GameObject grip = new GameObject("Grip", item);
