@@ -84,7 +84,7 @@ public class MonoBehaviour : Component
         Application.isPlaying = true;
         foreach (MonoBehaviour b in all.ToArray())
         {
-            foreach (var c in b.invokes.ToArray()) if (c.Key <= Time.time && b.invokes.Remove(c)) b.Send(c.Value);
+            foreach (KeyValuePair<float, string> c in b.invokes.ToArray()) if (c.Key <= Time.time && b.invokes.Remove(c)) b.Send(c.Value);
         }
         foreach (MonoBehaviour b in all.ToArray()) if (b.enabled && b.gameObject.activeInHierarchy) b.Send("Update");
     }
