@@ -4,7 +4,7 @@ public class BloodBondSR : MonoBehaviour
 {
     private void Awake()
     {
-		string targetName = "Ammo_69_CashMoney_D100(Clone)";
+        string targetName = "Ammo_69_CashMoney_D100(Clone)";
         gameObject.name = targetName;
 
         // Every collider object under this one takes the same name, including inactive ones, so a
