@@ -9,8 +9,7 @@ public class BloodBondSR : MonoBehaviour
 
         // Every collider object under this one takes the same name, including inactive ones, so a
         // hit on any part reports that name.
-        Collider[] allCols = GetComponentsInChildren<Collider>(true);
-        foreach (Collider col in allCols)
+        foreach (Collider col in GetComponentsInChildren<Collider>(true))
         {
             col.gameObject.name = targetName;
         }
