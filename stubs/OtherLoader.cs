@@ -8,7 +8,7 @@ public static class OtherLoader
 {
     public static List<string> BundlePaths = new();
 
-    public static void RegisterDirectLoad(string folderPath, string guid, string dependancy, string loadFirst, string loadAny, string loadLast)
+    public static void RegisterDirectLoad(string folderPath, string guid, string dependency, string loadFirst, string loadAny, string loadLast)
     {
         foreach (string bundles in new[] { loadFirst, loadAny, loadLast })
         {
